@@ -29,7 +29,7 @@ public static class TutorialPackage
 
     public static void WriteToBinary(string path, TutorialEntry[] entries)
     {
-        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
         using var writer = new BinaryWriter(File.Create(path));
         writer.Write(entries.Length);
         foreach (var entry in entries) writer.Write(entry.s_szText);
